@@ -117,14 +117,15 @@ namespace module30.cscomm.Stubs {
         
         private static System.String AnswerClient(System.String s) {
             XmlElement apply = Parse(s);
-            if (apply == null || Applier("id", Text(apply, "strApplierID")) == null)
+            System.String applierID = apply == null ? null : Text(apply, "strApplierID");
+            if (Applier("id", applierID) == null)
                 return null;
             XmlElement app = data.CreateElement("OneResp");
             Set(app, "SeqId", (++lastSeqId).ToString());
             Set(app, "State", "0");
             Set(app, "Org", Text(apply, "strOrgID"));
             Set(app, "Date", DateTime.Today.ToString("yyyy-MM-dd"));
-            apps.Add(new KeyValuePair<System.String, XmlElement>(Text(apply, "strApplierID"), app));
+            apps.Add(new KeyValuePair<System.String, XmlElement>(applierID, app));
             return lastSeqId.ToString();
         }
         
