@@ -58,29 +58,29 @@ namespace module30.cscomm {
                 while (myEnum.MoveNext()) {
                     System.Xml.XmlNode node = ((System.Xml.XmlNode)(myEnum.Current));
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("SeqId")))
-                        result[index].strApplyCiqID = (node.ChildNodes[0].Value);
+                        result[index].strApplyCiqID = (node.InnerText);
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("State")))
-                        result[index].strStateID = System.String.Copy(node.ChildNodes[0].Value);
+                        result[index].strStateID = System.String.Copy(node.InnerText);
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("Org")))
-                        result[index].strOrgID = System.String.Copy(node.ChildNodes[0].Value);
+                        result[index].strOrgID = System.String.Copy(node.InnerText);
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("Date")))
-                        result[index].dtSubmit = node.ChildNodes[0].Value;
+                        result[index].dtSubmit = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("denyresn")))
-                        result[index].strDenyReason = System.String.Copy(node.ChildNodes[0].Value);
+                        result[index].strDenyReason = System.String.Copy(node.InnerText);
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("ratifyquan")))
-                        result[index].strRatifyQuan = System.String.Copy(node.ChildNodes[0].Value);
+                        result[index].strRatifyQuan = System.String.Copy(node.InnerText);
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("validdatefrom")))
-                        result[index].strValidDateFrom = node.ChildNodes[0].Value;
+                        result[index].strValidDateFrom = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("validdateto")))
-                        result[index].strValidDateTo = System.String.Copy(node.ChildNodes[0].Value);
+                        result[index].strValidDateTo = System.String.Copy(node.InnerText);
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("spanorg_id")))
-                        result[index].strSpanOrg_id = System.String.Copy(node.ChildNodes[0].Value);
+                        result[index].strSpanOrg_id = System.String.Copy(node.InnerText);
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("quartreq")))
-                        result[index].strQuartReq = node.ChildNodes[0].Value;
+                        result[index].strQuartReq = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("verifyflag")))
-                        result[index].strVerifyFlag = System.String.Copy(node.ChildNodes[0].Value);
+                        result[index].strVerifyFlag = System.String.Copy(node.InnerText);
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("licenid")))
-                        result[index].strLicenid = System.String.Copy(node.ChildNodes[0].Value);
+                        result[index].strLicenid = System.String.Copy(node.InnerText);
                 }
                 index = (index + 1);
             }

@@ -195,9 +195,9 @@ namespace module30.cscomm.Stubs {
             return parent[name] == null ? null : parent[name].InnerText;
         }
         
-        // sets a field of an application, leaving out empty values, since the library reads each field's first child
+        // sets a field of an application, leaving out those the call does not send
         private static void Set(XmlElement app, System.String name, System.String value) {
-            if (System.String.IsNullOrEmpty(value))
+            if (value == null)
                 return;
             XmlElement field = app[name] ?? (XmlElement)app.AppendChild(data.CreateElement(name));
             field.InnerText = value;

@@ -35,7 +35,7 @@ namespace module30.cscomm.Tests {
         [Fact]
         public void AuditedFieldsComeBackInTheResult() {
             System.String id = Apply("A001");
-            Assert.Equal("1", APQCLCommCls.auditingApply("<Audit><SeqId>" + id + "</SeqId><State>2</State><ratifyquan>10</ratifyquan><licenid>L-7</licenid></Audit>"));
+            Assert.Equal("1", APQCLCommCls.auditingApply("<Audit><SeqId>" + id + "</SeqId><State>2</State><denyresn></denyresn><ratifyquan>10</ratifyquan><licenid>L-7</licenid></Audit>"));
             ResultItem item = Assert.Single(APQCLCommCls.AnswerResult("A001", "pw-east", id));
             Assert.Equal(id, item.strApplyCiqID);
             Assert.Equal("2", item.strStateID);
