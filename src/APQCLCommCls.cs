@@ -58,29 +58,29 @@ namespace module30.cscomm {
                 while (myEnum.MoveNext()) {
                     System.Xml.XmlNode node = ((System.Xml.XmlNode)(myEnum.Current));
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("SeqId")))
-                        result[index].strApplyCiqID = (node.InnerText);
+                        result[index].strApplyCiqID = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("State")))
-                        result[index].strStateID = System.String.Copy(node.InnerText);
+                        result[index].strStateID = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("Org")))
-                        result[index].strOrgID = System.String.Copy(node.InnerText);
+                        result[index].strOrgID = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("Date")))
                         result[index].dtSubmit = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("denyresn")))
-                        result[index].strDenyReason = System.String.Copy(node.InnerText);
+                        result[index].strDenyReason = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("ratifyquan")))
-                        result[index].strRatifyQuan = System.String.Copy(node.InnerText);
+                        result[index].strRatifyQuan = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("validdatefrom")))
                         result[index].strValidDateFrom = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("validdateto")))
-                        result[index].strValidDateTo = System.String.Copy(node.InnerText);
+                        result[index].strValidDateTo = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("spanorg_id")))
-                        result[index].strSpanOrg_id = System.String.Copy(node.InnerText);
+                        result[index].strSpanOrg_id = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("quartreq")))
                         result[index].strQuartReq = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("verifyflag")))
-                        result[index].strVerifyFlag = System.String.Copy(node.InnerText);
+                        result[index].strVerifyFlag = node.InnerText;
                     if ((node.NodeType == System.Xml.XmlNodeType.Element) && (node.Name == ("licenid")))
-                        result[index].strLicenid = System.String.Copy(node.InnerText);
+                        result[index].strLicenid = node.InnerText;
                 }
                 index = (index + 1);
             }
