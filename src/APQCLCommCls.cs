@@ -28,13 +28,11 @@ namespace module30.cscomm {
         }
         
         private static string GetResultStr(System.String strApplierID, System.String strPassWord, System.String strApplyCiqID) {
-            System.String strResult = service.ApplyAnswerResult(strApplierID, strApplyCiqID, strPassWord);
-            return strResult;
+            return service.ApplyAnswerResult(strApplierID, strApplyCiqID, strPassWord);
         }
 
         public static System.String destroyApply(System.String applyTblSeqID, System.String userid, System.String password) {
-            System.String result = service.destroyApply(applyTblSeqID, userid, password);
-            return result;
+            return service.destroyApply(applyTblSeqID, userid, password);
         }
 
         public static String auditingApply(String strAudApply) {
