@@ -93,24 +93,24 @@ namespace module30.cscomm.Stubs {
             context.Response.Close();
         }
         
-        private static System.String Call(System.String method, System.String[] a) {
+        private static System.String Call(System.String method, System.String[] args) {
             switch (method) {
                 case "answerClient":
-                    return AnswerClient(a[0]);
+                    return AnswerClient(args[0]);
                 case "ApplyAnswerResult":
-                    return ApplyAnswerResult(a[0], a[1], a[2]);
+                    return ApplyAnswerResult(args[0], args[1], args[2]);
                 case "destroyApply":
-                    return DestroyApply(a[0], a[1], a[2]);
+                    return DestroyApply(args[0], args[1], args[2]);
                 case "auditingApply":
-                    return AuditingApply(a[0]);
+                    return AuditingApply(args[0]);
                 case "updateCode":
-                    return UpdateCode(a[0]);
+                    return UpdateCode(args[0]);
                 case "queryStateByID":
-                    return QueryStateByID(a[0], a[1]);
+                    return QueryStateByID(args[0], args[1]);
                 case "queryPwdByNM":
-                    return Secure(a[1], Password(Applier("name", a[0])));
+                    return Secure(args[1], Password(Applier("name", args[0])));
                 case "queryPwdByID":
-                    return Secure(a[1], Password(Applier("id", a[0])));
+                    return Secure(args[1], Password(Applier("id", args[0])));
             }
             throw new ArgumentException("no such call: " + method);
         }
