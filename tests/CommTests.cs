@@ -7,7 +7,7 @@ namespace module30.cscomm.Tests {
     using Xunit;
     
     
-    // One test a job, through APQCLCommCls and WebRefManager, against the stand-in server on service.ini's address.
+    // Tests of the library's calls, through APQCLCommCls and WebRefManager, against the stand-in server on service.ini's address.
     public class CommTests {
         
         static CommTests() {
